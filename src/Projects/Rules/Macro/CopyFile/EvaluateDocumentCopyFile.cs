@@ -71,11 +71,11 @@ namespace CB_Macro.Rules.Macro.CopyFile
             switch (tag)
             {
                 case "<UserName>":
-                    return Utilities.UserName;
+                    return GALRANIA.Common.Utilities.UserName;
                 case "<UserDesktopPath>":
                     return Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 case "<StationID>":
-                    return Utilities.ComputerName;
+                    return GALRANIA.Common.Utilities.ComputerName;
                 case "<BatchName>":
                     return m_BatchName;
                 case "<BatchDate>":

@@ -69,11 +69,11 @@ namespace CB_Macro.Rules.Macro.CopyFile
 				// Name
 				//
 				case "<UserName>":
-					return Utilities.UserName;
+					return GALRANIA.Common.Utilities.UserName;
 				case "<UserDesktopPath>":
 					return System.Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 				case "<StationID>":
-					return Utilities.ComputerName;
+					return GALRANIA.Common.Utilities.ComputerName;
 				case "<BatchName>":
 					return m_BatchName;
 
