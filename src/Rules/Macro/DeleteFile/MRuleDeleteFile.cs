@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using GALRANIA;
 using GALRANIA.Common;
-using GALRANIA.Macro;
 using CB_Macro.Rules.Macro.CopyFile;
 
 using Kofax.Eclipse.Base;

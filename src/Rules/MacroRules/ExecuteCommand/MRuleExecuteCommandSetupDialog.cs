@@ -111,7 +111,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
 
         private void btnCommand_Click(object sender, EventArgs e) {
             m_Menu = 0;
-            Utilities.ShowMenu(this, btnCommand, popupMenuCommand);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnCommand, popupMenuCommand);
         }
 
         private void popupMenuCommand_ItemClick(object sender, ItemClickEventArgs e) {
@@ -138,7 +138,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
         }
 
         private void btnParameters_Click(object sender, EventArgs e) {
-            Utilities.ShowMenu(this, btnParamaters, popupMenuParameters);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnParamaters, popupMenuParameters);
         }
 
         private void popupMenuParameters_ItemClick(object sender, ItemClickEventArgs e) {
@@ -175,7 +175,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
 
         private void btnDirectory_Click(object sender, EventArgs e) {
             m_Menu = 1;
-            Utilities.ShowMenu(this, btnDirectory, popupMenuCommand);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnDirectory, popupMenuCommand);
         }
 
         private void btnTest_Click(object sender, EventArgs e) {

@@ -371,7 +371,7 @@ namespace CB_Macro.Rules.Macro.DeleteFile
 
         private void btnFileName_Click(object sender, EventArgs e)
         {
-            Utilities.ShowMenu(this, m_btnFileName, m_MnuPopupFileName);
+            GALRANIA.Common.Utilities.ShowMenu(this, m_btnFileName, m_MnuPopupFileName);
         }
 
         private void txtFileName_EditValueChanged(object sender, EventArgs e)

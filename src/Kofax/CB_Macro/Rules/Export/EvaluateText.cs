@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 
 namespace GALRANIA.Common
 {
@@ -141,5 +144,126 @@ namespace GALRANIA.Common
         }
 
         #endregion Formulas
+
+        #region Menu
+
+        /// <summary>
+        /// Shows the index field names in the options and, when a menu is given, fills it with the
+        /// options: sub menus, separators, and the index values of the job's fields only.
+        /// </summary>
+        internal void UpdateMenu(PopupMenu popupMenu, ItemClickEventHandler itemClick, List<string> indexFieldNames)
+        {
+            EvaluateOption[] options = Options();
+            int firstIndexFieldId = -1;
+            for (int i = 0; i < options.Length; i++)
+            {
+                options[i].UpdateShow(indexFieldNames);
+                if (options[i].Id >= 0)
+                {
+                    options[i].Id = i;
+                    if (firstIndexFieldId < 0 && options[i].Tag.StartsWith("<IndexValue"))
+                    {
+                        firstIndexFieldId = i;
+                    }
+                }
+            }
+            if (null == popupMenu)
+            {
+                return;
+            }
+
+            popupMenu.ClearLinks();
+            Dictionary<string, BarSubItem> subMenus = new Dictionary<string, BarSubItem>();
+            bool beginGroup = false;
+            foreach (EvaluateOption option in options)
+            {
+                string caption = option.Caption(firstIndexFieldId, indexFieldNames);
+                if (option.Id < 0 || string.IsNullOrEmpty(caption))
+                {
+                    // An empty option separates groups; a hidden one only reads older formulas
+                    beginGroup |= option.Id < 0 && string.IsNullOrEmpty(option.Value);
+                    continue;
+                }
+                BarButtonItem item = new BarButtonItem { Caption = caption, Tag = option };
+                item.ItemClick += itemClick;
+                BarItemLink link = null;
+                if (string.IsNullOrEmpty(option.Menu))
+                {
+                    link = popupMenu.AddItem(item);
+                }
+                else
+                {
+                    BarSubItem menu = SubMenu(subMenus, option.Menu, null, popupMenu, ref link);
+                    if (!string.IsNullOrEmpty(option.SubMenu))
+                    {
+                        menu = SubMenu(subMenus, option.Menu + "\\" + option.SubMenu, menu, popupMenu, ref link);
+                    }
+                    menu.AddItem(item);
+                }
+                if (null != link)
+                {
+                    link.BeginGroup = beginGroup;
+                    beginGroup = false;
+                }
+            }
+        }
+
+        /// <summary>Returns the sub menu; a new one is added to its parent, and a new top one gives its link.</summary>
+        private static BarSubItem SubMenu(Dictionary<string, BarSubItem> subMenus, string path, BarSubItem parent, PopupMenu popupMenu, ref BarItemLink link)
+        {
+            BarSubItem menu;
+            if (!subMenus.TryGetValue(path, out menu))
+            {
+                menu = new BarSubItem { Caption = path.Substring(path.LastIndexOf('\\') + 1) };
+                subMenus.Add(path, menu);
+                if (null == parent)
+                {
+                    link = popupMenu.AddItem(menu);
+                }
+                else
+                {
+                    parent.AddItem(menu);
+                }
+            }
+            return menu;
+        }
+
+        /// <summary>Inserts the clicked option's macro at the caret; "Clear" empties the field.</summary>
+        internal static void UpdateText(TextEdit textEdit, BarItem item)
+        {
+            EvaluateOption option = item.Tag as EvaluateOption;
+            if (null == option)
+            {
+                return;
+            }
+            if (string.IsNullOrEmpty(option.Value))
+            {
+                textEdit.Text = string.Empty;
+            }
+            else
+            {
+                string value = string.IsNullOrEmpty(option.ShowValue) ? option.Value : option.ShowValue;
+                int start = textEdit.SelectionStart;
+                textEdit.Text = textEdit.Text.Remove(start, textEdit.SelectionLength).Insert(start, value);
+                textEdit.SelectionStart = start + value.Length;
+            }
+            textEdit.Focus();
+        }
+
+        /// <summary>Shows the help of the option under the mouse.</summary>
+        internal static void ToolTip(BarManager barManager, BarItemLink link)
+        {
+            EvaluateOption option = null == link ? null : link.Item.Tag as EvaluateOption;
+            if (null == option || string.IsNullOrEmpty(option.Help))
+            {
+                barManager.ToolTipController.HideHint();
+            }
+            else
+            {
+                barManager.ToolTipController.ShowHint(option.Help, barManager.Form, Cursor.Position);
+            }
+        }
+
+        #endregion Menu
     }
 }

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.Data;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraBars;
 using System.IO;

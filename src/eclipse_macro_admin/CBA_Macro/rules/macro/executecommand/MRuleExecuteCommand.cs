@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GALRANIA.Common;
 using CB_Macro.Rules.Macro.CopyFile;
 using DevExpress.XtraBars;
-using Eclipse.MainForm;
 using Kofax.Eclipse.Base;
 
 namespace CB_Macro.Rules.Macro.ExecuteCommand

@@ -1,0 +1,18 @@
+// Stand-in for DevExpress.XtraTab (DevExpress WinForms tab control), built on System.Windows.Forms.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraTab
+{
+    public class XtraTabPage : TabPage
+    {
+    }
+
+    public class XtraTabControl : TabControl
+    {
+        public XtraTabPage SelectedTabPage
+        {
+            get { return SelectedTab as XtraTabPage; }
+            set { SelectedTab = value; }
+        }
+    }
+}
