@@ -18,6 +18,7 @@ namespace CB_Macro.Tests
         private readonly List<Func<bool>> m_Steps;
         private readonly Timer m_Timer = new Timer { Interval = 50 };
         private readonly DateTime m_Deadline = DateTime.Now.AddSeconds(30);
+        private Exception m_Error;
 
         internal UI(params Func<bool>[] steps)
         {
@@ -28,19 +29,24 @@ namespace CB_Macro.Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            if (DateTime.Now > m_Deadline)
-            {   // Give up: close what is open so the test can fail instead of hanging
-                m_Timer.Stop();
-                foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                    form.Close();
-                return;
-            }
             if (0 == m_Steps.Count)
                 return;
             Func<bool> step = m_Steps[0];
             m_Steps.RemoveAt(0);
-            if (!step())
-                m_Steps.Insert(0, step);
+            try
+            {
+                if (DateTime.Now > m_Deadline)
+                    throw new TimeoutException("The window of the next step did not open.");
+                if (!step())
+                    m_Steps.Insert(0, step);
+            }
+            catch (Exception error)
+            {   // Give up: close what is open so the test fails instead of hanging
+                m_Error = m_Error ?? error;
+                m_Steps.Clear();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    form.Close();
+            }
         }
 
         public void Dispose()
@@ -48,8 +54,16 @@ namespace CB_Macro.Tests
             m_Timer.Dispose();
         }
 
-        /// <summary>True when all steps were played.</summary>
-        internal bool Done { get { return 0 == m_Steps.Count; } }
+        /// <summary>True when all steps were played; throws what a step threw.</summary>
+        internal bool Done
+        {
+            get
+            {
+                if (null != m_Error)
+                    throw new InvalidOperationException("A step failed: " + m_Error.Message, m_Error);
+                return 0 == m_Steps.Count;
+            }
+        }
 
         /// <summary>The newest open window of the type, or null.</summary>
         internal static T Open<T>() where T : Form
@@ -72,6 +86,13 @@ namespace CB_Macro.Tests
         internal static void Click(object owner, string button)
         {
             Get<Button>(owner, button).PerformClick();
+        }
+
+        /// <summary>Clicks the button from the message loop, after the step: for a click that opens a modal window.</summary>
+        internal static void Post(object owner, string button)
+        {
+            Button control = Get<Button>(owner, button);
+            control.BeginInvoke((Action)control.PerformClick);
         }
 
         /// <summary>A step that answers the open message box with its default button and keeps its text.</summary>
