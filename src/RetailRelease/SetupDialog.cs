@@ -187,7 +187,7 @@ namespace CB_Macro.Dialog
 			m_SetupStart = DateTime.Now;
 
 			// Fill the list of available export connectors
-			List<ConnectorInfo> connectors = Utilities.LoadConnectorInfo(ExportConnector.StringId);
+			List<ConnectorInfo> connectors = GALRANIA.Common.Utilities.LoadConnectorInfo(ExportConnector.StringId);
 			lstExport.Properties.Items.AddRange(connectors);
 		}
 
@@ -1913,7 +1913,7 @@ namespace CB_Macro.Dialog
             btnActivate.Enabled = ExportConnectorSettings.Instance.ExpressActivated && btnActivate.Visible;
 
             // Set the caption
-            Text = String.Format(m_CaptionFormat, Utilities.GetAssemblyVersion(this.GetType()),
+            Text = String.Format(m_CaptionFormat, GALRANIA.Common.Utilities.GetAssemblyVersion(this.GetType()),
                                  ExportConnectorSettings.Instance.IsExpiring
                                      ? " - Trial mode" + (ExportConnectorSettings.Instance.IsExpired ? " (Expired)" : "")
                                      : ExportConnectorSettings.Instance.IsActivated
@@ -1953,7 +1953,7 @@ namespace CB_Macro.Dialog
         private void btnBRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_BATCH;
-            Utilities.ShowMenu(this, btnBRuleAdd, popupMenuAdd);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnBRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2177,7 +2177,7 @@ namespace CB_Macro.Dialog
         private void btnMRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_AFTER;
-            Utilities.ShowMenu(this, btnMRuleAdd, popupMenuAdd);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnMRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2401,7 +2401,7 @@ namespace CB_Macro.Dialog
         private void btnZRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_DOCUMENT;
-            Utilities.ShowMenu(this, btnZRuleAdd, popupMenuAdd);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnZRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2625,7 +2625,7 @@ namespace CB_Macro.Dialog
         private void btnDRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_BEFORE;
-            Utilities.ShowMenu(this, btnDRuleAdd, popupMenuAdd);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnDRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2962,13 +2962,13 @@ namespace CB_Macro.Dialog
         {
             Guid guid = Connector.Guid;
 
-            IList<IExporter> exporters = Utilities.DeserializeExporters(m_Connector.ExporterSettings);
-            IReleaseScript2 releaseScript = Utilities.DeserializeConnector(guid, m_Connector.ConnectorSettings);
+            IList<IExporter> exporters = GALRANIA.Common.Utilities.DeserializeExporters(m_Connector.ExporterSettings);
+            IReleaseScript2 releaseScript = GALRANIA.Common.Utilities.DeserializeConnector(guid, m_Connector.ConnectorSettings);
 
             releaseScript.Setup(exporters, m_Job, m_ReleaseData, m_LicenseData);
 
-            Utilities.SerializeConnector(releaseScript, ref m_Connector.ConnectorSettings);
-            Utilities.SerializeExporters(exporters, m_Connector.ExporterSettings);
+            GALRANIA.Common.Utilities.SerializeConnector(releaseScript, ref m_Connector.ConnectorSettings);
+            GALRANIA.Common.Utilities.SerializeExporters(exporters, m_Connector.ExporterSettings);
         }
         #endregion
 

@@ -163,7 +163,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two panels with a splitter between them; side by side unless Horizontal is false.</summary>
-    public class SplitContainerControl : Panel
+    public class SplitContainerControl : Panel, ISupportInitialize
     {
         private readonly Splitter m_Splitter = new Splitter();
         private bool m_Horizontal = true;
@@ -196,6 +196,25 @@ namespace DevExpress.XtraEditors
             get { return m_Horizontal ? Panel1.Width : Panel1.Height; }
             set { if (m_Horizontal) Panel1.Width = value; else Panel1.Height = value; }
         }
+
+        /// <summary>Suspends the panels too, so their controls anchor to the panels' final sizes.</summary>
+        public new void SuspendLayout()
+        {
+            base.SuspendLayout();
+            Panel1.SuspendLayout();
+            Panel2.SuspendLayout();
+        }
+
+        public new void ResumeLayout(bool performLayout)
+        {
+            base.ResumeLayout(true);
+            Panel1.ResumeLayout(performLayout);
+            Panel2.ResumeLayout(performLayout);
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
     }
 
     /// <summary>The arguments of a message box: its text, caption, buttons, icon and default button.</summary>

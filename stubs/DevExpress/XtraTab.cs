@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.XtraTab (DevExpress WinForms tab control), built on System.Windows.Forms.
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
@@ -7,8 +8,12 @@ namespace DevExpress.XtraTab
     {
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }

@@ -93,11 +93,12 @@ namespace DevExpress.XtraTreeList
             FocusedNode = node;
         }
 
-        /// <summary>Adds a node with the values of the columns, in their order.</summary>
+        /// <summary>Adds a node with the values of the columns, in their order; the list is flat, so a child node is not shown.</summary>
         public TreeListNode AppendNode(object nodeData, int parentNodeId)
         {
             TreeListNode node = new TreeListNode(this, (object[])nodeData);
-            Nodes.Add(node);
+            if (parentNodeId < 0)
+                Nodes.Add(node);
             return node;
         }
 
@@ -136,7 +137,7 @@ namespace DevExpress.XtraTreeList
                         m_View.Columns.Add(column.Caption, column.Width);
                 }
                 m_View.Items.Clear();
-                foreach (TreeListNode node in Nodes)
+                foreach (TreeListNode node in 0 < shown.Count ? Nodes : new TreeListNodes(this))
                 {
                     ListViewItem item = new ListViewItem(CellText(node, shown[0]));
                     for (int i = 1; i < shown.Count; i++)

@@ -1,5 +1,6 @@
 // Stand-in for the capture host's document interface (Kofax Express, Kofax.Eclipse.Base).
 // The host itself is not to be had; only the members that CB_Macro calls are declared.
+// GetIndexDataValue(position) counts positions from 0, GetPage(pageNumber) pages from 1.
 using System;
 
 namespace Kofax.Eclipse.Base
