@@ -88,6 +88,12 @@ namespace CB_Macro.Tests
             Get<Button>(owner, button).PerformClick();
         }
 
+        /// <summary>Runs the action from the message loop, after the step: for an action that opens a modal window.</summary>
+        internal static void Post(Control owner, Action action)
+        {
+            owner.BeginInvoke(action);
+        }
+
         /// <summary>Clicks the button from the message loop, after the step: for a click that opens a modal window.</summary>
         internal static void Post(object owner, string button)
         {
