@@ -117,15 +117,27 @@ namespace DevExpress.XtraEditors
         {
             Controls.Clear();
             m_Buttons.Clear();
-            int left = 0;
             foreach (RadioGroupItem item in Properties.Items)
             {
-                RadioButton button = new RadioButton { Text = item.Description, AutoSize = true, Left = left, Top = 2 };
+                RadioButton button = new RadioButton { Text = item.Description };
                 button.CheckedChanged += delegate { if (button.Checked) SelectedIndexChanged?.Invoke(this, EventArgs.Empty); };
                 Controls.Add(button);
                 m_Buttons.Add(button);
-                left += button.PreferredSize.Width + 12;
             }
+            PlaceButtons();
+        }
+
+        /// <summary>The items share the width of the group, side by side.</summary>
+        private void PlaceButtons()
+        {
+            for (int i = 0; i < m_Buttons.Count; i++)
+                m_Buttons[i].SetBounds(i * Width / m_Buttons.Count, 0, Width / m_Buttons.Count, Height);
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            PlaceButtons();
         }
     }
 

@@ -135,6 +135,8 @@ namespace DevExpress.XtraTreeList
                     m_View.Columns.Clear();
                     foreach (TreeListColumn column in shown)
                         m_View.Columns.Add(column.Caption, column.Width);
+                    if (0 < shown.Count)
+                        m_View.Columns[shown.Count - 1].Width = -2;   // the last column fills the list
                 }
                 m_View.Items.Clear();
                 foreach (TreeListNode node in 0 < shown.Count ? Nodes : new TreeListNodes(this))

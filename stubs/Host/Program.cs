@@ -125,7 +125,7 @@ namespace Host
             }
             catch (Exception error)
             {
-                Console.Error.WriteLine("Export failed: " + error);
+                Console.Error.WriteLine((words[0] == "setup" ? "Setup" : "Export") + " failed: " + error.Message);
                 return 1;
             }
         }
