@@ -22,7 +22,6 @@ namespace DevExpress.Utils
     {
         public bool UseTextOptions { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
     }
 
     /// <summary>Colours and text options of a control; a change of colour is handed to the owner.</summary>

@@ -27,14 +27,12 @@ namespace DevExpress.XtraBars
 
     public class HighlightedLinkChangedEventArgs : EventArgs
     {
-        public HighlightedLinkChangedEventArgs(BarItemLink link, BarItemLink prevLink)
+        public HighlightedLinkChangedEventArgs(BarItemLink link)
         {
             Link = link;
-            PrevLink = prevLink;
         }
 
         public BarItemLink Link { get; }
-        public BarItemLink PrevLink { get; }
     }
 
     /// <summary>The place of the bars on the form; there are no bars here, so it takes no room.</summary>
@@ -76,9 +74,8 @@ namespace DevExpress.XtraBars
         {
             if (link == m_HighlightedLink)
                 return;
-            BarItemLink previous = m_HighlightedLink;
             m_HighlightedLink = link;
-            HighlightedLinkChanged?.Invoke(this, new HighlightedLinkChangedEventArgs(link, previous));
+            HighlightedLinkChanged?.Invoke(this, new HighlightedLinkChangedEventArgs(link));
         }
     }
 
@@ -91,7 +88,6 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public BarManager Manager { get; set; }
 
         public void PerformClick()
         {
@@ -221,7 +217,7 @@ namespace DevExpress.XtraBars
             m_Menu.Show(screenPoint);
         }
 
-        public void HidePopup()
+        private void HidePopup()
         {
             if (null != m_Menu)
             {

@@ -99,8 +99,6 @@ namespace DevExpress.XtraEditors
             Properties.Appearance.Changed += delegate { BackColor = Properties.Appearance.BackColor; };
         }
 
-        public event EventHandler SelectedIndexChanged;
-
         public RepositoryItemRadioGroup Properties { get; }
 
         public int SelectedIndex
@@ -120,7 +118,6 @@ namespace DevExpress.XtraEditors
             foreach (RadioGroupItem item in Properties.Items)
             {
                 RadioButton button = new RadioButton { Text = item.Description };
-                button.CheckedChanged += delegate { if (button.Checked) SelectedIndexChanged?.Invoke(this, EventArgs.Empty); };
                 Controls.Add(button);
                 m_Buttons.Add(button);
             }
@@ -234,7 +231,6 @@ namespace DevExpress.XtraEditors
     {
         public XtraMessageBoxArgs(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, int defaultButtonIndex)
         {
-            LookAndFeel = lookAndFeel;
             Owner = owner;
             Text = text;
             Caption = caption;
@@ -243,7 +239,6 @@ namespace DevExpress.XtraEditors
             DefaultButtonIndex = defaultButtonIndex;
         }
 
-        public UserLookAndFeel LookAndFeel { get; }
         public IWin32Window Owner { get; }
         public string Text { get; }
         public string Caption { get; }
@@ -313,10 +308,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; }
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -354,15 +346,6 @@ namespace DevExpress.XtraEditors.Controls
         internal ComboBoxItemCollection(ComboBox owner)
         {
             m_Owner = owner;
-        }
-
-        public int Count { get { return m_Owner.Items.Count; } }
-
-        public object this[int index] { get { return m_Owner.Items[index]; } }
-
-        public void Add(object item)
-        {
-            m_Owner.Items.Add(item);
         }
 
         public void AddRange(IEnumerable items)

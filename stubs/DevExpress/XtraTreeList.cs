@@ -20,14 +20,6 @@ namespace DevExpress.XtraTreeList
 
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node)
-        {
-            OldNode = oldNode;
-            Node = node;
-        }
-
-        public TreeListNode OldNode { get; }
-        public TreeListNode Node { get; }
     }
 
     /// <summary>Options that only style the list: they keep their value.</summary>
@@ -81,10 +73,9 @@ namespace DevExpress.XtraTreeList
             {
                 if (value == m_FocusedNode)
                     return;
-                TreeListNode old = m_FocusedNode;
                 m_FocusedNode = value;
                 ShowFocus();
-                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs());
             }
         }
 
@@ -237,11 +228,6 @@ namespace DevExpress.XtraTreeList.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
 
-        /// <summary>The position of the column in its list's columns; a node keeps its values by it.</summary>
-        public int AbsoluteIndex
-        {
-            get { return null == TreeList ? -1 : TreeList.Columns.IndexOf(this); }
-        }
     }
 
     public class TreeListColumnCollection : List<TreeListColumn>
