@@ -57,7 +57,7 @@ namespace CB_Macro
 
         #region Export
 
-        /// <summary>Starts the export: the connector to hand on to, and the rules that need no batch.</summary>
+        /// <summary>Starts the export: the connector to hand on to.</summary>
         public void StartRelease(IList<IExporter> exporters, IJob job, IDictionary<string, string> releaseData, IApplication application)
         {
             m_Job = job;
@@ -66,7 +66,6 @@ namespace CB_Macro
             {
                 m_Connector = GALRANIA.Common.Utilities.DeserializeConnector(m_Settings.Connector.Guid, m_Settings.Connector.ConnectorSettings);
             }
-            Apply(m_Settings.RulesBeforeBatch, rule => rule.Apply());
             if (null != m_Connector)
             {
                 m_Connector.StartRelease(GALRANIA.Common.Utilities.DeserializeExporters(m_Settings.Connector.ExporterSettings), job, releaseData, application);
@@ -77,7 +76,7 @@ namespace CB_Macro
         {
             m_BatchName = batch.Name;
             m_BatchExportTime = DateTime.Now;
-            Apply(m_Settings.RulesBeforeBatch, rule => rule.Apply(m_BatchName, m_BatchExportTime, BatchIndexValues()));
+            ApplyBatch(m_Settings.RulesBeforeBatch);
             if (null != m_Connector)
             {
                 m_Connector.StartBatch(batch);
@@ -106,7 +105,7 @@ namespace CB_Macro
             {
                 m_Connector.EndBatch(batch);
             }
-            Apply(m_Settings.RulesAfterBatch, rule => rule.Apply(m_BatchName, m_BatchExportTime, BatchIndexValues()));
+            ApplyBatch(m_Settings.RulesAfterBatch);
         }
 
         public void EndRelease()
@@ -115,7 +114,13 @@ namespace CB_Macro
             {
                 m_Connector.EndRelease();
             }
-            Apply(m_Settings.RulesAfterBatch, rule => rule.Apply());
+        }
+
+        /// <summary>Applies the batch rules in list order, each as Execute command's Test does: first the
+        /// part that needs no batch data, then the part with the batch.</summary>
+        private void ApplyBatch(IMacroRule[] rules)
+        {
+            Apply(rules, rule => { rule.Apply(); rule.Apply(m_BatchName, m_BatchExportTime, BatchIndexValues()); });
         }
 
         /// <summary>Applies the enabled rules in list order; an exception fails the export.</summary>

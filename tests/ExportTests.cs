@@ -79,27 +79,27 @@ namespace CB_Macro.Tests
         public void RulesRunAtTheirMomentsAndTheStandardConnectorGetsTheExport()
         {
             MacroSettings settings = Settings();
-            settings.RulesBeforeBatch = new[] { Log("before-export"), Log("before-batch-{Batch Name}"), Log("disabled", false) };
+            settings.RulesBeforeBatch = new[] { Log("before-batch-plain"), Log("before-batch-{Batch Name}"), Log("disabled", false), Log("before-batch-last") };
             settings.RulesBeforeDocument = new[] { Log("before-document-{Document Number}-{Document Index Value[1]}") };
             settings.RulesAfterDocument = new[] { Log("after-document-{Document Number}-{Document Index Value[2]}") };
             settings.RulesAfterBatch = new IMacroRule[]
             {
+                Log("after-batch-plain"),
                 // The standard connector's file is complete once the batch has ended
                 new MRuleCopyFile { SourceFileName = In("standard") + "/<BatchName>.txt", DestinationFileName = In("copy-<BatchName>.txt") },
                 Log("after-batch-{Batch Name}"),
-                Log("after-export"),
             };
 
             string output;
             Assert.Equal(0, Export(settings, out output));
             Assert.Contains("Exported document 2 of batch B42", output);
-            // A rule of the batch lists acts once: at the export's start or end when it uses no batch data
+            // The rules of a batch list run in list order, whether they use batch data or not
             Assert.Equal(new[]
             {
-                "before-export", "before-batch-B42",
+                "before-batch-plain", "before-batch-B42", "before-batch-last",
                 "before-document-1-Smith", "after-document-1-4711",
                 "before-document-2-Jones", "after-document-2-a", "after-document-2-b",
-                "after-batch-B42", "after-export",
+                "after-batch-plain", "after-batch-B42",
             }, File.ReadAllLines(In("log.txt")));
             Assert.Equal(new[] { "1\tSmith;4711", "2\tJones;a\\nb" }, File.ReadAllLines(In("copy-B42.txt")));
         }
