@@ -73,10 +73,12 @@ namespace CB_Macro.Tests
         }
 
         [Fact]
-        public void NormalizeRefusesUnknownMacroAndForbiddenPathCharacter()
+        public void NormalizeRefusesUnknownMacroAndForbiddenPathCharacterButNotQuotes()
         {
             Assert.Contains("{Batch Size}", Assert.Throws<FormatException>(() => EvaluateBatchCopyFile.Instance.Normalize(@"C:\{Batch Size}")).Message);
             Assert.Throws<FormatException>(() => EvaluateBatchCopyFile.Instance.Normalize(@"C:\a|b"));
+            // A quoted path passes, and keeps its quotes
+            Assert.Equal("\"/opt/my tools/B7\"", Batch("\"/opt/my tools/{Batch Name}\""));
             // Parameters are free text: the same character passes there
             Assert.Equal("a|b > <BatchName>", EvaluateBatchParameters.Instance.Normalize("a|b > {Batch Name}"));
         }

@@ -90,14 +90,15 @@ namespace DevExpress.Utils
             set { m_ToolTip.AutoPopDelay = value; }
         }
 
-        /// <summary>Shows the text at a point on the screen, over the window.</summary>
-        public void ShowHint(string text, Control window, Point screenLocation)
+        /// <summary>Shows the text at the mouse, over the active window (else the newest open one).</summary>
+        public void ShowHint(string text)
         {
             HideHint();
+            Form window = Form.ActiveForm ?? (0 < Application.OpenForms.Count ? Application.OpenForms[Application.OpenForms.Count - 1] : null);
             if (string.IsNullOrEmpty(text) || null == window)
                 return;
             m_Window = window;
-            m_ToolTip.Show(text, window, window.PointToClient(screenLocation), AutoPopDelay);
+            m_ToolTip.Show(text, window, window.PointToClient(Cursor.Position), AutoPopDelay);
         }
 
         public void HideHint()

@@ -102,6 +102,13 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem
     {
+        public BarButtonItem() { }
+
+        public BarButtonItem(BarManager manager, string caption)
+        {
+            Caption = caption;
+            manager?.Items.Add(this);
+        }
     }
 
     /// <summary>A menu entry that opens a sub menu.</summary>
@@ -110,6 +117,12 @@ namespace DevExpress.XtraBars
         public BarSubItem()
         {
             LinksPersistInfo = new LinksInfo(ItemLinks);
+        }
+
+        public BarSubItem(BarManager manager, string caption) : this()
+        {
+            Caption = caption;
+            manager?.Items.Add(this);
         }
 
         public List<BarItemLink> ItemLinks { get; } = new List<BarItemLink>();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
@@ -32,7 +31,7 @@ namespace GALRANIA.Common
 
         private static readonly Regex m_TagPattern = new Regex("<[^<>]+>");
         private static readonly Regex m_MacroPattern = new Regex("{[^{}]+}");
-        private static readonly char[] m_InvalidPathChars = { '<', '>', '"', '|', '?', '*' };
+        private static readonly char[] m_InvalidPathChars = { '<', '>', '|', '?', '*' };
 
         #endregion Fields
 
@@ -184,7 +183,7 @@ namespace GALRANIA.Common
                     beginGroup |= option.Id < 0 && string.IsNullOrEmpty(option.Value);
                     continue;
                 }
-                BarButtonItem item = new BarButtonItem { Caption = caption, Tag = option };
+                BarButtonItem item = new BarButtonItem(popupMenu.Manager, caption) { Tag = option };
                 item.ItemClick += itemClick;
                 BarItemLink link = null;
                 if (string.IsNullOrEmpty(option.Menu))
@@ -214,7 +213,7 @@ namespace GALRANIA.Common
             BarSubItem menu;
             if (!subMenus.TryGetValue(path, out menu))
             {
-                menu = new BarSubItem { Caption = path.Substring(path.LastIndexOf('\\') + 1) };
+                menu = new BarSubItem(popupMenu.Manager, path.Substring(path.LastIndexOf('\\') + 1));
                 subMenus.Add(path, menu);
                 if (null == parent)
                 {
@@ -260,7 +259,7 @@ namespace GALRANIA.Common
             }
             else
             {
-                barManager.ToolTipController.ShowHint(option.Help, barManager.Form, Cursor.Position);
+                barManager.ToolTipController.ShowHint(option.Help);
             }
         }
 

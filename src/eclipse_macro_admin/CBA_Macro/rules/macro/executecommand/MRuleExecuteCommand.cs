@@ -315,7 +315,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand
                         continue;
 
                     System.Diagnostics.Process p = new System.Diagnostics.Process();
-                    p.StartInfo.FileName = evaluatedCommand;
+                    p.StartInfo.FileName = evaluatedCommand.Trim('"');
                     p.StartInfo.Arguments = evaluatedParameters;
                     if (!string.IsNullOrEmpty(evaluatedWorkingDir))
                     {
