@@ -149,6 +149,9 @@ namespace CB_Macro.Tests
                     UI.Click(dialog, "btnBRuleMoveDown");
                     UI.Click(dialog, "btnBRuleDelete");
                     Assert.Equal(new[] { "Copy file", "Show message" }, Column(dialog, "lstBRules", "colBRule"));
+                    // The rule after the deleted one has the focus
+                    Assert.Equal(1, UI.Get<TreeList>(dialog, "lstBRules").Nodes.IndexOf(UI.Get<TreeList>(dialog, "lstBRules").FocusedNode));
+                    Assert.True(UI.Get<Button>(dialog, "btnBRuleEdit").Enabled && UI.Get<Button>(dialog, "btnBRuleDelete").Enabled);
                     Assert.Equal(new[] { "1", "2" }, Column(dialog, "lstBRules", "colBNumber"));
                     // Untick the second rule in the Enabled column
                     ClickCell(dialog, "lstBRules", 1, 1);
@@ -171,6 +174,21 @@ namespace CB_Macro.Tests
             Assert.Empty(settings.RulesAfterBatch);
             Assert.Empty(settings.RulesBeforeDocument);
             Assert.Equal("/tmp/<DocNumber>", ((MRuleDeleteFolder)settings.RulesAfterDocument.Single()).Folder);
+
+            // Opened on the saved rules, the last is focused and a new rule goes after it
+            Setup(connector, new TestApplication(),
+                OnDialog(dialog =>
+                {
+                    Assert.True(UI.Get<Button>(dialog, "btnBRuleEdit").Enabled);
+                    Add("btnBRuleAdd", "btnRuleDeleteFolder")(dialog);
+                }),
+                OnRuleDialog<MRuleDeleteFolderSetupDialog>(rule =>
+                {
+                    UI.Get<TextBox>(rule, "m_txtFolder").Text = "/tmp/{Batch Name}";
+                    UI.Click(rule, "m_btnOK");
+                }),
+                OnDialog(dialog => UI.Click(dialog, "btnOK")));
+            Assert.IsType<MRuleDeleteFolder>(Settings(connector).RulesBeforeBatch[2]);
         }
 
         [Fact]

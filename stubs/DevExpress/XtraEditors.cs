@@ -124,11 +124,11 @@ namespace DevExpress.XtraEditors
             PlaceButtons();
         }
 
-        /// <summary>The items share the width of the group, side by side.</summary>
+        /// <summary>The items share the height of the group, one below the other.</summary>
         private void PlaceButtons()
         {
             for (int i = 0; i < m_Buttons.Count; i++)
-                m_Buttons[i].SetBounds(i * Width / m_Buttons.Count, 0, Width / m_Buttons.Count, Height);
+                m_Buttons[i].SetBounds(0, i * Height / m_Buttons.Count, Width, Height / m_Buttons.Count);
         }
 
         protected override void OnResize(EventArgs e)

@@ -52,6 +52,7 @@ namespace DevExpress.XtraTreeList
             m_View.SelectedIndexChanged += View_SelectedIndexChanged;
             m_View.MouseClick += View_MouseClick;
             m_View.MouseDoubleClick += delegate (object sender, MouseEventArgs e) { OnMouseDoubleClick(e); };
+            m_View.Resize += delegate { FillLastColumn(); };
             Controls.Add(m_View);
         }
 
@@ -84,13 +85,24 @@ namespace DevExpress.XtraTreeList
             FocusedNode = node;
         }
 
-        /// <summary>Adds a node with the values of the columns, in their order; the list is flat, so a child node is not shown.</summary>
+        /// <summary>Adds a node with the values of the columns, in their order, and focuses it; the list is flat, so a child node is not shown.</summary>
         public TreeListNode AppendNode(object nodeData, int parentNodeId)
         {
             TreeListNode node = new TreeListNode(this, (object[])nodeData);
             if (parentNodeId < 0)
+            {
                 Nodes.Add(node);
+                FocusedNode = node;
+            }
             return node;
+        }
+
+        /// <summary>A removed focused node hands the focus on to the node after it, else the one before, else none.</summary>
+        internal void Removed(TreeListNode node, int index)
+        {
+            if (node == m_FocusedNode)
+                FocusedNode = index < Nodes.Count ? Nodes[index] : (0 < index ? Nodes[index - 1] : null);
+            Changed();
         }
 
         public void BeginUnboundLoad()
@@ -126,8 +138,7 @@ namespace DevExpress.XtraTreeList
                     m_View.Columns.Clear();
                     foreach (TreeListColumn column in shown)
                         m_View.Columns.Add(column.Caption, column.Width);
-                    if (0 < shown.Count)
-                        m_View.Columns[shown.Count - 1].Width = -2;   // the last column fills the list
+                    FillLastColumn();
                 }
                 m_View.Items.Clear();
                 foreach (TreeListNode node in 0 < shown.Count ? Nodes : new TreeListNodes(this))
@@ -146,6 +157,18 @@ namespace DevExpress.XtraTreeList
             }
             if (null != m_FocusedNode && !Nodes.Contains(m_FocusedNode))
                 FocusedNode = null;
+        }
+
+        /// <summary>The last column fills the list.</summary>
+        private void FillLastColumn()
+        {
+            int count = m_View.Columns.Count;
+            if (0 == count)
+                return;
+            int width = m_View.ClientSize.Width;
+            for (int i = 0; i < count - 1; i++)
+                width -= m_View.Columns[i].Width;
+            m_View.Columns[count - 1].Width = Math.Max(width, 0);
         }
 
         private static string CellText(TreeListNode node, TreeListColumn column)
@@ -336,14 +359,16 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void RemoveAt(int index)
         {
+            TreeListNode node = m_Nodes[index];
             m_Nodes.RemoveAt(index);
-            m_Owner.Changed();
+            m_Owner.Removed(node, index);
         }
 
         public void Remove(TreeListNode node)
         {
-            m_Nodes.Remove(node);
-            m_Owner.Changed();
+            int index = m_Nodes.IndexOf(node);
+            if (0 <= index)
+                RemoveAt(index);
         }
 
         public void Clear()
