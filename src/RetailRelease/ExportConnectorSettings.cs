@@ -61,6 +61,8 @@ namespace GALRANIA.Common
             catch (Exception)
             {   // No settings yet: the trial starts now
             }
+            string reason;
+            m_Activated = 0 < ActivationCode.Length && Licensing.LicenseServer.Activate(m_StringId, m_SerialNumber, ActivationCode, out reason);
         }
 
         internal static void CreateInstance(string stringId, string serialNumber, int licenseLevel)
