@@ -11,6 +11,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
 using GALRANIA.Common;
+using Utilities = GALRANIA.Common.Utilities;
 using CB_MetaTool;
 
 using CB_Macro.Rules.Macro;
@@ -187,7 +188,7 @@ namespace CB_Macro.Dialog
 			m_SetupStart = DateTime.Now;
 
 			// Fill the list of available export connectors
-			List<ConnectorInfo> connectors = GALRANIA.Common.Utilities.LoadConnectorInfo(ExportConnector.StringId);
+			List<ConnectorInfo> connectors = Utilities.LoadConnectorInfo(ExportConnector.StringId);
 			lstExport.Properties.Items.AddRange(connectors);
 		}
 
@@ -1913,7 +1914,7 @@ namespace CB_Macro.Dialog
             btnActivate.Enabled = ExportConnectorSettings.Instance.ExpressActivated && btnActivate.Visible;
 
             // Set the caption
-            Text = String.Format(m_CaptionFormat, GALRANIA.Common.Utilities.GetAssemblyVersion(this.GetType()),
+            Text = String.Format(m_CaptionFormat, Utilities.GetAssemblyVersion(this.GetType()),
                                  ExportConnectorSettings.Instance.IsExpiring
                                      ? " - Trial mode" + (ExportConnectorSettings.Instance.IsExpired ? " (Expired)" : "")
                                      : ExportConnectorSettings.Instance.IsActivated
@@ -1953,7 +1954,7 @@ namespace CB_Macro.Dialog
         private void btnBRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_BATCH;
-            GALRANIA.Common.Utilities.ShowMenu(this, btnBRuleAdd, popupMenuAdd);
+            Utilities.ShowMenu(this, btnBRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2177,7 +2178,7 @@ namespace CB_Macro.Dialog
         private void btnMRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_AFTER;
-            GALRANIA.Common.Utilities.ShowMenu(this, btnMRuleAdd, popupMenuAdd);
+            Utilities.ShowMenu(this, btnMRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2401,7 +2402,7 @@ namespace CB_Macro.Dialog
         private void btnZRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_DOCUMENT;
-            GALRANIA.Common.Utilities.ShowMenu(this, btnZRuleAdd, popupMenuAdd);
+            Utilities.ShowMenu(this, btnZRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2625,7 +2626,7 @@ namespace CB_Macro.Dialog
         private void btnDRuleAdd_Click(object sender, EventArgs e)
         {
             m_AddType = ADD_TYPE_BEFORE;
-            GALRANIA.Common.Utilities.ShowMenu(this, btnDRuleAdd, popupMenuAdd);
+            Utilities.ShowMenu(this, btnDRuleAdd, popupMenuAdd);
         }
         #endregion
 
@@ -2962,13 +2963,13 @@ namespace CB_Macro.Dialog
         {
             Guid guid = Connector.Guid;
 
-            IList<IExporter> exporters = GALRANIA.Common.Utilities.DeserializeExporters(m_Connector.ExporterSettings);
-            IReleaseScript2 releaseScript = GALRANIA.Common.Utilities.DeserializeConnector(guid, m_Connector.ConnectorSettings);
+            IList<IExporter> exporters = Utilities.DeserializeExporters(m_Connector.ExporterSettings);
+            IReleaseScript2 releaseScript = Utilities.DeserializeConnector(guid, m_Connector.ConnectorSettings);
 
             releaseScript.Setup(exporters, m_Job, m_ReleaseData, m_LicenseData);
 
-            GALRANIA.Common.Utilities.SerializeConnector(releaseScript, ref m_Connector.ConnectorSettings);
-            GALRANIA.Common.Utilities.SerializeExporters(exporters, m_Connector.ExporterSettings);
+            Utilities.SerializeConnector(releaseScript, ref m_Connector.ConnectorSettings);
+            Utilities.SerializeExporters(exporters, m_Connector.ExporterSettings);
         }
         #endregion
 
