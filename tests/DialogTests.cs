@@ -105,7 +105,7 @@ namespace CB_Macro.Tests
         }
 
         [Fact]
-        public void ExecuteCommandDialogRefusesInvalidParametersAndTestRunsTheCommand()
+        public void ExecuteCommandDialogRefusesAnInvalidCommandOrParametersAndTestRunsTheCommand()
         {
             string trace = Path.Combine(Path.GetTempPath(), "cb_macro_test_" + Guid.NewGuid().ToString("N"));
             MRuleExecuteCommand rule = new MRuleExecuteCommand();
@@ -119,6 +119,11 @@ namespace CB_Macro.Tests
                 File.Delete(trace);
             }, dialog => Type(dialog, "txtParameters", "{Unknown}")));
             Assert.Equal("/bin/sh", rule.Command);
+
+            // A command the path check refuses is refused at OK, the dialog stays open
+            Assert.Equal(new[] { "Invalid command" }, Setup<MRuleExecuteCommandSetupDialog>(rule, true, "btnOK",
+                dialog => Type(dialog, "txtCommand", "/bin/echo"), dialog => Type(dialog, "txtCommand", "/bin/echo | more")));
+            Assert.Equal("/bin/echo", rule.Command);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using CB_Macro.Rules.Macro;
 using CB_Macro.Rules.Macro.CopyFile;
 using CB_Macro.Rules.Macro.CopyFolder;
@@ -126,6 +127,19 @@ namespace CB_Macro.Tests
             Assert.Equal(Texts(document), Texts(read.RulesAfterDocument));
             Assert.Empty(read.RulesBeforeDocument);
             Assert.Equal(Standard, read.Connector.Guid);
+        }
+
+        [Fact]
+        public void PasswordIsStoredEncryptedAndOlderEncodedOnesAreRead()
+        {
+            string encoded = Convert.ToBase64String(Encoding.UTF8.GetBytes("s3cret pass"));
+            byte[] bytes = Write(writer => writer.WritePassword("s3cret pass"));
+            Assert.DoesNotContain("s3cret", Encoding.UTF8.GetString(bytes));
+            Assert.DoesNotContain(encoded, Encoding.UTF8.GetString(bytes));
+            using (Deserializer reader = new Deserializer(new MemoryStream(bytes)))
+                Assert.Equal("s3cret pass", reader.ReadPassword());
+            using (Deserializer reader = new Deserializer(new MemoryStream(Write(writer => { writer.Write(1); writer.Write(encoded); }))))
+                Assert.Equal("s3cret pass", reader.ReadPassword());
         }
 
         [Fact]

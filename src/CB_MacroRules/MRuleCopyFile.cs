@@ -138,19 +138,21 @@ namespace CB_Macro.Rules.Macro.CopyFile
         /// <summary>Settings dialog</summary>
         public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
         {
-            MRuleCopyFileSetupDialog dialog =
-                new MRuleCopyFileSetupDialog(setupStart, batch, indexFieldNames, this);
-            if (DialogResult.OK == dialog.ShowDialog())
-            {	// Transfer settings from dialog to business object
-                SourceFileName = dialog.SourceFileName;
-                SourceError = dialog.SourceError;
-                DestinationFileName = dialog.DestinationFileName;
-                DestinationError = dialog.DestinationError;
-                m_Description = dialog.Description;
-                return true;
+            using (MRuleCopyFileSetupDialog dialog =
+                new MRuleCopyFileSetupDialog(setupStart, batch, indexFieldNames, this))
+            {
+                if (DialogResult.OK == dialog.ShowDialog())
+                {	// Transfer settings from dialog to business object
+                    SourceFileName = dialog.SourceFileName;
+                    SourceError = dialog.SourceError;
+                    DestinationFileName = dialog.DestinationFileName;
+                    DestinationError = dialog.DestinationError;
+                    m_Description = dialog.Description;
+                    return true;
+                }
+                else
+                    return false;
             }
-            else
-                return false;
         }
 
         public string Settings(List<string> indexFieldNames)

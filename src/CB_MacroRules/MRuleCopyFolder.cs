@@ -128,19 +128,21 @@ namespace CB_Macro.Rules.Macro.CopyFolder
         /// <summary>Settings dialog</summary>
         public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
         {
-            MRuleCopyFolderSetupDialog dialog =
-                new MRuleCopyFolderSetupDialog(setupStart, batch, indexFieldNames, this);
-            if (DialogResult.OK == dialog.ShowDialog())
-            {	// Transfer settings from dialog to business object
-                SourceFolder = dialog.SourceFolder;
-                SourceError = dialog.SourceError;
-                DestinationFolder = dialog.DestinationFolder;
-                DestinationError = dialog.DestinationError;
-                m_Description = dialog.Description;
-                return true;
+            using (MRuleCopyFolderSetupDialog dialog =
+                new MRuleCopyFolderSetupDialog(setupStart, batch, indexFieldNames, this))
+            {
+                if (DialogResult.OK == dialog.ShowDialog())
+                {	// Transfer settings from dialog to business object
+                    SourceFolder = dialog.SourceFolder;
+                    SourceError = dialog.SourceError;
+                    DestinationFolder = dialog.DestinationFolder;
+                    DestinationError = dialog.DestinationError;
+                    m_Description = dialog.Description;
+                    return true;
+                }
+                else
+                    return false;
             }
-            else
-                return false;
         }
 
         public string Settings(List<string> indexFieldNames)

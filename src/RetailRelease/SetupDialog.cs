@@ -2892,7 +2892,7 @@ namespace CB_Macro.Dialog
                 Int32 index = 0;
                 foreach (TreeListNode node in lstRules.Nodes)
                 {
-                    node[colMNumber] = ++index;
+                    node[lstRules.Columns[0]] = ++index;
                 }
             }
         }

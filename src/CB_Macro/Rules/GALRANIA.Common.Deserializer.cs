@@ -47,7 +47,7 @@ namespace GALRANIA.Common
         /// </param>
         protected virtual void Dispose(bool disposing)
         {
-            if (null != m_Reader)
+            if (disposing && null != m_Reader)
                 m_Reader.Close();
         }
         #endregion
@@ -118,8 +118,8 @@ namespace GALRANIA.Common
         // Draw objects
         internal DateTime ReadDate()
         {
-            return Convert.ToDateTime(
-                ReadString(), CultureInfo.InvariantCulture);
+            return DateTime.Parse(
+                ReadString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
         }
 
         internal Guid ReadGuid()
@@ -173,16 +173,19 @@ namespace GALRANIA.Common
             return Convert.FromBase64String(ReadString());
         }
 
-        /// <summary>Encrypt / decrypt in serialization is not supported.</summary>
+        /// <summary>Passwords written encrypted for this machine (DPAPI), or only encoded by older versions.</summary>
         internal string ReadPassword()
         {
             int mode = ReadInt32();
             string base64Value = ReadString();
             switch (mode)
             {
-                case 1:			// Password encryption mode
+                case 1:			// Password encoding mode of older versions (Base64 only)
                     return System.Text.Encoding.UTF8.GetString(
                         Convert.FromBase64String(base64Value));
+                case 2:			// Password encryption mode
+                    return System.Text.Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(
+                        Convert.FromBase64String(base64Value), null, System.Security.Cryptography.DataProtectionScope.LocalMachine));
                 default:		// not supported
                     return string.Empty;
             }

@@ -47,7 +47,7 @@ namespace GALRANIA.Common
         /// </param>
         protected virtual void Dispose(bool disposing)
         {
-            if (null != m_Writer)
+            if (disposing && null != m_Writer)
                 m_Writer.Close();
         }
 
@@ -90,7 +90,7 @@ namespace GALRANIA.Common
 
         internal void Write(DateTime value)
         {
-            Write(value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            Write(value.ToString("o", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         internal void Write(Guid value)
@@ -155,11 +155,12 @@ namespace GALRANIA.Common
             Write(Convert.ToBase64String(value));
         }
 
-        /// <summary>Encrypt / decrypt in serialization is not supported.</summary>
+        /// <summary>Passwords are encrypted for this machine (DPAPI).</summary>
         internal void WritePassword(string value)
         {
-            Write(1);			// Password encryption mode
-            Write(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(value)));
+            Write(2);			// Password encryption mode
+            Write(Convert.ToBase64String(System.Security.Cryptography.ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(value),
+                null, System.Security.Cryptography.DataProtectionScope.LocalMachine)));
         }
 
         /// <summary>Unicode values not supported by all deserialization programs.</summary>
@@ -251,7 +252,7 @@ namespace GALRANIA.Common
 				Environment.SpecialFolder.Personal})
             {
                 string knownFolder = Environment.GetFolderPath(specialFolder);
-                if (0 == String.Compare(knownFolder, 0, path, 0, knownFolder.Length, true))
+                if (0 < knownFolder.Length && 0 == String.Compare(knownFolder, 0, path, 0, knownFolder.Length, true))
                 {	// This path starts with a special folder 
                     return string.Format("%{0}%", specialFolder) + path.Substring(knownFolder.Length);
                 }

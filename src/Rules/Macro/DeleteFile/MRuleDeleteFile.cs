@@ -155,17 +155,19 @@ namespace CB_Macro.Rules.Macro.DeleteFile
                       bool     batch,
                       List<String> indexFieldNames)
     {
-      MRuleDeleteFileSetupDialog setup = new MRuleDeleteFileSetupDialog(setupStart, batch, indexFieldNames, this);
-      if (DialogResult.OK == setup.ShowDialog())
+      using (MRuleDeleteFileSetupDialog setup = new MRuleDeleteFileSetupDialog(setupStart, batch, indexFieldNames, this))
       {
-        FileName = setup.FileName;
-        Exists = setup.Exists;
-        InUse = setup.InUse;
-        m_Description = setup.Description;
-        return true;
+        if (DialogResult.OK == setup.ShowDialog())
+        {
+          FileName = setup.FileName;
+          Exists = setup.Exists;
+          InUse = setup.InUse;
+          m_Description = setup.Description;
+          return true;
+        }
+        else
+          return false;
       }
-      else
-        return false;
     }
 
     /// <summary>

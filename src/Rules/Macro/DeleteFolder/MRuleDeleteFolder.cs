@@ -156,17 +156,19 @@ namespace CB_Macro.Rules.Macro.DeleteFolder
                       bool     batch,
                       List<String> indexFieldNames)
     {
-      MRuleDeleteFolderSetupDialog setup = new MRuleDeleteFolderSetupDialog(setupStart, batch, indexFieldNames, this);
-      if (DialogResult.OK == setup.ShowDialog())
+      using (MRuleDeleteFolderSetupDialog setup = new MRuleDeleteFolderSetupDialog(setupStart, batch, indexFieldNames, this))
       {
-        Folder = setup.Folder;
-        Exists = setup.Exists;
-        InUse = setup.InUse;
-        m_Description = setup.Description;
-        return true;
+        if (DialogResult.OK == setup.ShowDialog())
+        {
+          Folder = setup.Folder;
+          Exists = setup.Exists;
+          InUse = setup.InUse;
+          m_Description = setup.Description;
+          return true;
+        }
+        else
+          return false;
       }
-      else
-        return false;
     }
 
     /// <summary>

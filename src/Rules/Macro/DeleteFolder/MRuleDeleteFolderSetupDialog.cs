@@ -444,13 +444,14 @@ namespace CB_Macro.Rules.Macro.DeleteFolder
             {
             }
 
-            var folderDialog = new FolderBrowserDialog
+            using (var folderDialog = new FolderBrowserDialog
                               {
                                   SelectedPath = (overwriteInitialDir || !Directory.Exists(m_txtFolder.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : m_txtFolder.Text
-                              };
-
-            if (DialogResult.OK == folderDialog.ShowDialog())
-                m_txtFolder.Text = folderDialog.SelectedPath;
+                              })
+            {
+                if (DialogResult.OK == folderDialog.ShowDialog())
+                    m_txtFolder.Text = folderDialog.SelectedPath;
+            }
         }
 
         #endregion

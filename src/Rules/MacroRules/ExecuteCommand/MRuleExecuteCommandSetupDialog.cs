@@ -103,10 +103,12 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
             var initialDirectory = false;
             try { initialDirectory = Command.Trim(new[] { '\"' }) != txtCommand.Text; }
             catch (Exception) { };
-            var fileDialog = new OpenFileDialog();
-            fileDialog.InitialDirectory = initialDirectory || !File.Exists(txtCommand.Text) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : Path.GetDirectoryName(txtCommand.Text);
-            if (DialogResult.OK == fileDialog.ShowDialog())
-                txtCommand.Text = fileDialog.FileName;
+            using (var fileDialog = new OpenFileDialog())
+            {
+                fileDialog.InitialDirectory = initialDirectory || !File.Exists(txtCommand.Text) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : Path.GetDirectoryName(txtCommand.Text);
+                if (DialogResult.OK == fileDialog.ShowDialog())
+                    txtCommand.Text = fileDialog.FileName;
+            }
         }
 
         private void btnCommand_Click(object sender, EventArgs e) {
@@ -167,10 +169,12 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
            var initialDirectory = false;
             try { initialDirectory = WorkingDirectory.Trim(new[] { '\"' }) != txtDirectory.Text; }
             catch (Exception) { };
-            var folderDialog = new FolderBrowserDialog();
-            folderDialog.SelectedPath = initialDirectory ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : txtDirectory.Text;
-            if (DialogResult.OK == folderDialog.ShowDialog())
-                txtDirectory.Text = folderDialog.SelectedPath;
+            using (var folderDialog = new FolderBrowserDialog())
+            {
+                folderDialog.SelectedPath = initialDirectory ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : txtDirectory.Text;
+                if (DialogResult.OK == folderDialog.ShowDialog())
+                    txtDirectory.Text = folderDialog.SelectedPath;
+            }
         }
 
         private void btnDirectory_Click(object sender, EventArgs e) {
@@ -211,10 +215,20 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
         private void btnOK_Click(object sender, EventArgs e) {
             DialogResult = DialogResult.None;
             try {
+                try { var command = Command; }
+                catch (Exception) {
+                    txtCommand.Focus();
+                    throw new Exception("Invalid command");
+                }
                 try { var parameters = Parameters; }
                 catch (Exception) {
                     txtParameters.Focus();
                     throw new Exception("Invalid parameters");
+                }
+                try { var workingDirectory = WorkingDirectory; }
+                catch (Exception) {
+                    txtDirectory.Focus();
+                    throw new Exception("Invalid working directory");
                 }
                 DialogResult = DialogResult.OK;
             }

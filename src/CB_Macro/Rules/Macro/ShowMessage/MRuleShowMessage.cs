@@ -129,13 +129,15 @@ namespace CB_Macro.Rules.Macro.ShowMessage
         /// <returns>Returns true if the OK button is pushed.</returns>
         public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
         {
-            MRuleShowMessageSetupDialog dialog = new MRuleShowMessageSetupDialog(setupStart, batch, indexFieldNames, this);
-            if (DialogResult.OK == dialog.ShowDialog())
+            using (MRuleShowMessageSetupDialog dialog = new MRuleShowMessageSetupDialog(setupStart, batch, indexFieldNames, this))
             {
-                Message = dialog.Message;
-                m_Description = dialog.Description;
+                if (DialogResult.OK == dialog.ShowDialog())
+                {
+                    Message = dialog.Message;
+                    m_Description = dialog.Description;
 
-                return true;
+                    return true;
+                }
             }
             return false;
         }

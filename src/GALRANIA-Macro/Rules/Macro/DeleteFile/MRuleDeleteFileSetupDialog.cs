@@ -444,13 +444,14 @@ namespace CB_Macro.Rules.Macro.DeleteFile
             {
             }
 
-            var fileDialog = new OpenFileDialog
+            using (var fileDialog = new OpenFileDialog
                               {
                                   InitialDirectory = (overwriteInitialDir || !File.Exists(m_txtFileName.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) : Path.GetDirectoryName(m_txtFileName.Text)
-                              };
-
-            if (DialogResult.OK == fileDialog.ShowDialog())
-                m_txtFileName.Text = fileDialog.FileName;
+                              })
+            {
+                if (DialogResult.OK == fileDialog.ShowDialog())
+                    m_txtFileName.Text = fileDialog.FileName;
+            }
         }
 
         #endregion

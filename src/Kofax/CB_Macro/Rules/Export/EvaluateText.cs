@@ -73,6 +73,7 @@ namespace GALRANIA.Common
         /// <summary>Turns the macros a user sees into tags, and checks the text's syntax.</summary>
         internal string Normalize(string text)
         {
+            text = text ?? string.Empty;
             StringBuilder literal = new StringBuilder();
             StringBuilder normalized = new StringBuilder();
             int position = 0;

@@ -87,6 +87,7 @@ namespace CB_Macro
 
         internal static CB_Macro.Rules.Macro.IMacroRule DeserializeMacroRule(GALRANIA.Common.Deserializer reader, Guid ruleId)
         {
+            System.Exception cause = null;
             try
             {
                 if (ruleId.Equals(new CB_Macro.Rules.Macro.CopyFile.MRuleCopyFile().Id))
@@ -114,11 +115,12 @@ namespace CB_Macro
                     return new CB_Macro.Rules.Macro.ShowMessage.MRuleShowMessage(reader);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception error)
             {
+                cause = error;
             }
 
-            throw new System.Exception(string.Format("Unable to deserialize macro rule with Id: {0}", ruleId));
+            throw new System.Exception(string.Format("Unable to deserialize macro rule with Id: {0}", ruleId), cause);
         }
 
         internal static MacroSettings Deserialize(string stringId, System.IO.Stream input)
@@ -154,21 +156,23 @@ namespace CB_Macro
         {
             GALRANIA.Common.ExportConnectorSettings.CreateInstance(stringId, licenseData.SerialNumber, licenseData.LicenseLevel);
             GALRANIA.Common.ExportConnectorSettings.Instance.Save();
-            CB_Macro.Dialog.SetupDialog setupDialog = new CB_Macro.Dialog.SetupDialog(exporters, job, releaseData, licenseData);
-            setupDialog.RulesBeforeBatch = this.RulesBeforeBatch;
-            setupDialog.Export = this.Export;
-            setupDialog.RulesAfterBatch = this.RulesAfterBatch;
-            setupDialog.RulesBeforeDocument = this.RulesBeforeDocument;
-            setupDialog.RulesAfterDocument = this.RulesAfterDocument;
-            setupDialog.Connector = this.Connector;
-            if (System.Windows.Forms.DialogResult.OK == setupDialog.ShowDialog())
+            using (CB_Macro.Dialog.SetupDialog setupDialog = new CB_Macro.Dialog.SetupDialog(exporters, job, releaseData, licenseData))
             {
-                this.RulesBeforeBatch = setupDialog.RulesBeforeBatch;
-                this.Export = setupDialog.Export;
-                this.RulesAfterBatch = setupDialog.RulesAfterBatch;
-                this.RulesBeforeDocument = setupDialog.RulesBeforeDocument;
-                this.RulesAfterDocument = setupDialog.RulesAfterDocument;
-                this.Connector = setupDialog.Connector;
+                setupDialog.RulesBeforeBatch = this.RulesBeforeBatch;
+                setupDialog.Export = this.Export;
+                setupDialog.RulesAfterBatch = this.RulesAfterBatch;
+                setupDialog.RulesBeforeDocument = this.RulesBeforeDocument;
+                setupDialog.RulesAfterDocument = this.RulesAfterDocument;
+                setupDialog.Connector = this.Connector;
+                if (System.Windows.Forms.DialogResult.OK == setupDialog.ShowDialog())
+                {
+                    this.RulesBeforeBatch = setupDialog.RulesBeforeBatch;
+                    this.Export = setupDialog.Export;
+                    this.RulesAfterBatch = setupDialog.RulesAfterBatch;
+                    this.RulesBeforeDocument = setupDialog.RulesBeforeDocument;
+                    this.RulesAfterDocument = setupDialog.RulesAfterDocument;
+                    this.Connector = setupDialog.Connector;
+                }
             }
         }
     }

@@ -185,11 +185,13 @@ namespace CB_Macro.Rules.Macro.CopyFile
             }
             catch (Exception) { }
 
-            System.Windows.Forms.OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.InitialDirectory = reset || (!System.IO.File.Exists(txtSourceFileName.Text)) ? System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtSourceFileName.Text);
-            if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+            using (System.Windows.Forms.OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                txtSourceFileName.Text = openFileDialog.FileName;
+                openFileDialog.InitialDirectory = reset || (!System.IO.File.Exists(txtSourceFileName.Text)) ? System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtSourceFileName.Text);
+                if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+                {
+                    txtSourceFileName.Text = openFileDialog.FileName;
+                }
             }
         }
 
@@ -202,11 +204,14 @@ namespace CB_Macro.Rules.Macro.CopyFile
             }
             catch (Exception) { }
 
-            System.Windows.Forms.OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.InitialDirectory = reset || (!System.IO.File.Exists(txtDestinationFileName.Text)) ? System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtDestinationFileName.Text);
-            if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+            using (System.Windows.Forms.OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                txtDestinationFileName.Text = openFileDialog.FileName;
+                openFileDialog.InitialDirectory = reset || (!System.IO.File.Exists(txtDestinationFileName.Text)) ? System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) : System.IO.Path.GetDirectoryName(txtDestinationFileName.Text);
+                openFileDialog.CheckFileExists = false;
+                if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
+                {
+                    txtDestinationFileName.Text = openFileDialog.FileName;
+                }
             }
         }
 

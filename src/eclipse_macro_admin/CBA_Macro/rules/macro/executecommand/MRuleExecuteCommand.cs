@@ -195,16 +195,18 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand
 
         public bool Setup(DateTime setupStart, bool batch, List<string> indexFieldNames)
         {
-            MRuleExecuteCommandSetupDialog setup = new MRuleExecuteCommandSetupDialog(setupStart, batch, indexFieldNames, this);
-            if (DialogResult.OK == setup.ShowDialog())
+            using (MRuleExecuteCommandSetupDialog setup = new MRuleExecuteCommandSetupDialog(setupStart, batch, indexFieldNames, this))
             {
-                Command = setup.Command;
-                Parameters = setup.Parameters;
-                WorkingDirectory = setup.WorkingDirectory;
-                ShowWindow = setup.ShowWindow;
-                Wait = setup.Wait;
-                m_Description = setup.Description;
-                return (true);
+                if (DialogResult.OK == setup.ShowDialog())
+                {
+                    Command = setup.Command;
+                    Parameters = setup.Parameters;
+                    WorkingDirectory = setup.WorkingDirectory;
+                    ShowWindow = setup.ShowWindow;
+                    Wait = setup.Wait;
+                    m_Description = setup.Description;
+                    return (true);
+                }
             }
             return (false);
         }
@@ -314,21 +316,23 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand
                     if (string.IsNullOrEmpty(evaluatedCommand))
                         continue;
 
-                    System.Diagnostics.Process p = new System.Diagnostics.Process();
-                    p.StartInfo.FileName = evaluatedCommand.Trim('"');
-                    p.StartInfo.Arguments = evaluatedParameters;
-                    if (!string.IsNullOrEmpty(evaluatedWorkingDir))
+                    using (System.Diagnostics.Process p = new System.Diagnostics.Process())
                     {
-                        p.StartInfo.WorkingDirectory = evaluatedWorkingDir;
-                    }
-                    p.StartInfo.WindowStyle = (ShowWindow == true) ?
-                        System.Diagnostics.ProcessWindowStyle.Normal : System.Diagnostics.ProcessWindowStyle.Hidden;
+                        p.StartInfo.FileName = evaluatedCommand.Trim('"');
+                        p.StartInfo.Arguments = evaluatedParameters;
+                        if (!string.IsNullOrEmpty(evaluatedWorkingDir))
+                        {
+                            p.StartInfo.WorkingDirectory = evaluatedWorkingDir;
+                        }
+                        p.StartInfo.WindowStyle = (ShowWindow == true) ?
+                            System.Diagnostics.ProcessWindowStyle.Normal : System.Diagnostics.ProcessWindowStyle.Hidden;
 
-                    p.Start();
+                        p.Start();
 
-                    if (Wait)
-                    {
-                        p.WaitForExit();
+                        if (Wait)
+                        {
+                            p.WaitForExit();
+                        }
                     }
                 }
                 catch (System.Exception ex)

@@ -89,11 +89,12 @@ namespace CB_Macro.Rules.Macro.CopyFolder {
             } catch (Exception) {
             }
 
-            FolderBrowserDialog d = new FolderBrowserDialog();
-
-            d.SelectedPath = (selectMyDocuments || !System.IO.Directory.Exists(txtSourceFolder.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) :
-                                                                                                        txtSourceFolder.Text;
-            if (DialogResult.OK == d.ShowDialog()) txtSourceFolder.Text = d.SelectedPath;
+            using (FolderBrowserDialog d = new FolderBrowserDialog())
+            {
+                d.SelectedPath = (selectMyDocuments || !System.IO.Directory.Exists(txtSourceFolder.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) :
+                                                                                                            txtSourceFolder.Text;
+                if (DialogResult.OK == d.ShowDialog()) txtSourceFolder.Text = d.SelectedPath;
+            }
         }
 
         private void btnDestinationFolder_Click(object sender, EventArgs e) {
@@ -113,11 +114,12 @@ namespace CB_Macro.Rules.Macro.CopyFolder {
             } catch (Exception) {
             }
 
-            FolderBrowserDialog d = new FolderBrowserDialog();
-
-            d.SelectedPath = (selectMyDocuments || !System.IO.Directory.Exists(txtDestinationFolder.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) :
-                                                                                                        txtDestinationFolder.Text;
-            if (DialogResult.OK == d.ShowDialog()) txtDestinationFolder.Text = d.SelectedPath;
+            using (FolderBrowserDialog d = new FolderBrowserDialog())
+            {
+                d.SelectedPath = (selectMyDocuments || !System.IO.Directory.Exists(txtDestinationFolder.Text)) ? Environment.GetFolderPath(Environment.SpecialFolder.Personal) :
+                                                                                                            txtDestinationFolder.Text;
+                if (DialogResult.OK == d.ShowDialog()) txtDestinationFolder.Text = d.SelectedPath;
+            }
         }
 
         private void popupMenuFolder_ItemClick(object sender, ItemClickEventArgs e) {
