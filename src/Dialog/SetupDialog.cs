@@ -145,10 +145,10 @@ namespace CB_Macro.Dialog
 		#endregion
 		#region Variables
 
-		private const Int32 ADD_TYPE_BATCH = 0;
-		private const Int32 ADD_TYPE_AFTER = 1;
-		private const Int32 ADD_TYPE_DOCUMENT = 2;
-		private const Int32 ADD_TYPE_BEFORE = 3;
+		private const Int32 ADD_TYPE_BEFORE_BATCH = 0;
+		private const Int32 ADD_TYPE_AFTER_BATCH = 1;
+		private const Int32 ADD_TYPE_BEFORE_DOCUMENT = 2;
+		private const Int32 ADD_TYPE_AFTER_DOCUMENT = 3;
 
 		private String m_CaptionFormat;
 
@@ -1953,7 +1953,7 @@ namespace CB_Macro.Dialog
         #region private void btnBRuleAdd_Click(object sender, EventArgs e)
         private void btnBRuleAdd_Click(object sender, EventArgs e)
         {
-            m_AddType = ADD_TYPE_BATCH;
+            m_AddType = ADD_TYPE_BEFORE_BATCH;
             Utilities.ShowMenu(this, btnBRuleAdd, popupMenuAdd);
         }
         #endregion
@@ -2177,7 +2177,7 @@ namespace CB_Macro.Dialog
         #region private void btnMRuleAdd_Click(object sender, EventArgs e)
         private void btnMRuleAdd_Click(object sender, EventArgs e)
         {
-            m_AddType = ADD_TYPE_AFTER;
+            m_AddType = ADD_TYPE_AFTER_BATCH;
             Utilities.ShowMenu(this, btnMRuleAdd, popupMenuAdd);
         }
         #endregion
@@ -2401,7 +2401,7 @@ namespace CB_Macro.Dialog
         #region private void btnZRuleAdd_Click(object sender, EventArgs e)
         private void btnZRuleAdd_Click(object sender, EventArgs e)
         {
-            m_AddType = ADD_TYPE_DOCUMENT;
+            m_AddType = ADD_TYPE_BEFORE_DOCUMENT;
             Utilities.ShowMenu(this, btnZRuleAdd, popupMenuAdd);
         }
         #endregion
@@ -2625,7 +2625,7 @@ namespace CB_Macro.Dialog
         #region private void btnDRuleAdd_Click(object sender, EventArgs e)
         private void btnDRuleAdd_Click(object sender, EventArgs e)
         {
-            m_AddType = ADD_TYPE_BEFORE;
+            m_AddType = ADD_TYPE_AFTER_DOCUMENT;
             Utilities.ShowMenu(this, btnDRuleAdd, popupMenuAdd);
         }
         #endregion
@@ -2827,16 +2827,16 @@ namespace CB_Macro.Dialog
         {
             switch (m_AddType)
             {
-                case ADD_TYPE_BATCH:
+                case ADD_TYPE_BEFORE_BATCH:
                     AddBRule(rule);
                     break;
-                case ADD_TYPE_AFTER:
+                case ADD_TYPE_AFTER_BATCH:
                     AddMRule(rule);
                     break;
-                case ADD_TYPE_DOCUMENT:
+                case ADD_TYPE_BEFORE_DOCUMENT:
                     AddZRule(rule);
                     break;
-                case ADD_TYPE_BEFORE:
+                case ADD_TYPE_AFTER_DOCUMENT:
                     AddDRule(rule);
                     break;
             }
