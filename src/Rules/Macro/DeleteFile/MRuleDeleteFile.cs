@@ -59,12 +59,12 @@ namespace CB_Macro.Rules.Macro.DeleteFile
       }
       catch (Exception)
       {
-        MRuleDeleteFile d = new MRuleDeleteFile();
-        On = d.On;
-        FileName = d.FileName;
-        Exists = d.Exists;
-        InUse = d.InUse;
-        m_Description = d.Description;
+        MRuleDeleteFile defaultRule = new MRuleDeleteFile();
+        On = defaultRule.On;
+        FileName = defaultRule.FileName;
+        Exists = defaultRule.Exists;
+        InUse = defaultRule.InUse;
+        m_Description = defaultRule.Description;
       }
     }
     #endregion

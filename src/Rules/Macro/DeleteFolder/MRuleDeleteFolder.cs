@@ -60,12 +60,12 @@ namespace CB_Macro.Rules.Macro.DeleteFolder
       }
       catch (Exception)
       {
-        MRuleDeleteFolder d = new MRuleDeleteFolder();
-        On = d.On;
-        Folder = d.Folder;
-        Exists = d.Exists;
-        InUse = d.InUse;
-        m_Description = d.Description;
+        MRuleDeleteFolder defaultRule = new MRuleDeleteFolder();
+        On = defaultRule.On;
+        Folder = defaultRule.Folder;
+        Exists = defaultRule.Exists;
+        InUse = defaultRule.InUse;
+        m_Description = defaultRule.Description;
       }
     }
     #endregion

@@ -110,14 +110,14 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand
             }
             catch (System.Exception)
             {
-                MRuleExecuteCommand writer = new MRuleExecuteCommand();
-                On = writer.On;
-                Command = writer.Command;
-                Parameters = writer.Parameters;
-                WorkingDirectory = writer.WorkingDirectory;
-                ShowWindow = writer.ShowWindow;
-                Wait = writer.Wait;
-                m_Description = writer.Description;
+                MRuleExecuteCommand defaultRule = new MRuleExecuteCommand();
+                On = defaultRule.On;
+                Command = defaultRule.Command;
+                Parameters = defaultRule.Parameters;
+                WorkingDirectory = defaultRule.WorkingDirectory;
+                ShowWindow = defaultRule.ShowWindow;
+                Wait = defaultRule.Wait;
+                m_Description = defaultRule.Description;
             }
         }
 
