@@ -22,7 +22,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
         private System.ComponentModel.IContainer components;
         private LabelControl txtSampleParameters;
         private LabelControl lblDescription;
-        private SimpleButton btnParamaters;
+        private SimpleButton btnParameters;
         private SimpleButton btnCancel;
         private SimpleButton btnOK;
         private TextEdit txtParameters;
@@ -140,7 +140,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
         }
 
         private void btnParameters_Click(object sender, EventArgs e) {
-            GALRANIA.Common.Utilities.ShowMenu(this, btnParamaters, popupMenuParameters);
+            GALRANIA.Common.Utilities.ShowMenu(this, btnParameters, popupMenuParameters);
         }
 
         private void popupMenuParameters_ItemClick(object sender, ItemClickEventArgs e) {
@@ -207,8 +207,8 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
                     rule.Apply("Batch001", m_SetupStart, new FakeDocument(12345, pages), m_IndexFieldValues);
                 }
             }
-            catch (Exception xxx) {
-                XtraMessageBox.Show(xxx.Message, Text);
+            catch (Exception error) {
+                XtraMessageBox.Show(error.Message, Text);
             }
         }
 
@@ -232,8 +232,8 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
                 }
                 DialogResult = DialogResult.OK;
             }
-            catch (Exception xxx) {
-                XtraMessageBox.Show(xxx.Message, Text);
+            catch (Exception error) {
+                XtraMessageBox.Show(error.Message, Text);
             }
         }
 
@@ -251,7 +251,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
             var toolTipItemHide = new DevExpress.Utils.ToolTipItem();
             txtSampleParameters = new LabelControl();
             lblDescription = new LabelControl();
-            btnParamaters = new SimpleButton();
+            btnParameters = new SimpleButton();
             btnCancel = new SimpleButton();
             btnOK = new SimpleButton();
             txtParameters = new TextEdit();
@@ -309,14 +309,14 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
             lblDescription.Size = new Size(57, 13);
             lblDescription.TabIndex = 0;
             lblDescription.Text = "&Description:";
-            // btnParamaters
-            btnParamaters.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            btnParamaters.Location = new Point(653, 80);
-            btnParamaters.Name = "btnParamaters";
-            btnParamaters.Size = new Size(90, 23);
-            btnParamaters.TabIndex = 10;
-            btnParamaters.Text = "S&etup...";
-            btnParamaters.Click += btnParameters_Click;
+            // btnParameters
+            btnParameters.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnParameters.Location = new Point(653, 80);
+            btnParameters.Name = "btnParameters";
+            btnParameters.Size = new Size(90, 23);
+            btnParameters.TabIndex = 10;
+            btnParameters.Text = "S&etup...";
+            btnParameters.Click += btnParameters_Click;
             // btnCancel
             btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnCancel.DialogResult = DialogResult.Cancel;
@@ -536,7 +536,7 @@ namespace CB_Macro.Rules.Macro.ExecuteCommand {
             Controls.Add(lblCommand);
             Controls.Add(txtSampleParameters);
             Controls.Add(lblDescription);
-            Controls.Add(btnParamaters);
+            Controls.Add(btnParameters);
             Controls.Add(btnCancel);
             Controls.Add(btnOK);
             Controls.Add(txtParameters);
