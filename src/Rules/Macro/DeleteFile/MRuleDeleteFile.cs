@@ -246,15 +246,15 @@ namespace CB_Macro.Rules.Macro.DeleteFile
             {
               System.IO.File.Delete(destinationFile);
             }
-            catch (Exception exeption)
+            catch (Exception exception)
             {
-              if ((exeption is IOException) && (uint)Marshal.GetHRForException(exeption) == 0x80070020U) // 'System.IO.IOException: The process cannot access the file '' because it is being used by another process.' // http://msdn.microsoft.com/library/system.io.ioexception
+              if ((exception is IOException) && (uint)Marshal.GetHRForException(exception) == 0x80070020U) // 'System.IO.IOException: The process cannot access the file '' because it is being used by another process.' // http://msdn.microsoft.com/library/system.io.ioexception
               {
                 if (ErrorMode.Continue == InUse)
                   continue; // foreach
               }
               throw new Exception("Macro rule 'Delete File': Delete failed.\r\nName: " + destinationFile +
-                                  "\r\nError: " + exeption.Message);
+                                  "\r\nError: " + exception.Message);
             }
           }
         }

@@ -260,9 +260,9 @@ namespace CB_Macro.Rules.Macro.DeleteFolder
           Directory.Delete(folderPath, true);
           break; // while
         }
-        catch (Exception exeption)
+        catch (Exception exception)
         {
-          if ((exeption is IOException) && (uint)Marshal.GetHRForException(exeption) == 0x80070020U) // 'System.IO.IOException: The process cannot access the file '' because it is being used by another process.' // http://msdn.microsoft.com/library/system.io.ioexception
+          if ((exception is IOException) && (uint)Marshal.GetHRForException(exception) == 0x80070020U) // 'System.IO.IOException: The process cannot access the file '' because it is being used by another process.' // http://msdn.microsoft.com/library/system.io.ioexception
           {
             if (ErrorMode.Continue == inUse)
               break; // while
@@ -271,7 +271,7 @@ namespace CB_Macro.Rules.Macro.DeleteFolder
             Thread.Sleep(500);
           else
             throw new Exception("Macro rule 'Delete Folder': Delete failed.\r\nName: " + folderPath +
-                                "\r\nError: " + exeption.Message);
+                                "\r\nError: " + exception.Message);
         }
         ++counter;
       }
