@@ -125,7 +125,7 @@ namespace CB_Macro.Rules.Macro.CopyFile
             LabelControl txtSample = (new LabelControl[] { txtSampleSourceFileName, txtSampleDestinationFileName })[m_Menu];
             try
             {
-                txtSample.Text = m_Batch ? EvaluateBatchCopyFile.Instance.Evaluate(EvaluateBatchCopyFile.Instance.Normalize(txtText.Text), "Batch001", m_SetupStart, m_IndexFieldValues) : EvaluateDocumentCopyFile.Instance.Evaluate(EvaluateDocumentCopyFile.Instance.Normalize(txtText.Text), "Batch001", m_SetupStart, 12345, 456, m_IndexFieldValues); ;
+                txtSample.Text = m_Batch ? EvaluateBatchCopyFile.Instance.Evaluate(EvaluateBatchCopyFile.Instance.Normalize(txtText.Text), "Batch001", m_SetupStart, m_IndexFieldValues) : EvaluateDocumentCopyFile.Instance.Evaluate(EvaluateDocumentCopyFile.Instance.Normalize(txtText.Text), "Batch001", m_SetupStart, 12345, 456, m_IndexFieldValues);
                 txtText.Properties.Appearance.ForeColor = txtSample.Text.Contains("<") ? Color.Red : txtSample.Appearance.ForeColor;
             }
             catch (Exception)
