@@ -136,10 +136,10 @@ namespace GALRANIA.Common
 
         internal void Write(Color value)
         {
-            Write((int)value.A);
-            Write((int)value.R);
-            Write((int)value.G);
-            Write((int)value.B);
+            Write(value.A);
+            Write(value.R);
+            Write(value.G);
+            Write(value.B);
         }
 
         internal void Write(Font value)
