@@ -21,7 +21,7 @@ namespace GALRANIA.Common
 
         #region Constructors
 
-        internal EvaluateOption(string menu, string subMenu, string text, string value, string help, string tag, bool id)
+        internal EvaluateOption(string menu, string subMenu, string text, string value, string help, string tag, bool inMenu)
         {
             this.Menu = menu;
             this.SubMenu = subMenu;
@@ -29,7 +29,7 @@ namespace GALRANIA.Common
             this.Value = value;
             this.Help = help;
             this.Tag = tag;
-            this.Id = id ? 0 : -1;
+            this.Id = inMenu ? 0 : -1;
             this.ShowValue = string.Empty;
         }
 
@@ -47,18 +47,18 @@ namespace GALRANIA.Common
 
         #endregion Constructors
 
-        internal string Caption(int firstIndexFieldId, List<string> indexFieldValues)
+        internal string Caption(int firstIndexFieldId, List<string> indexFieldNames)
         {
             if (this.Tag.StartsWith("<IndexValue"))
             {
-                if ((firstIndexFieldId + indexFieldValues.Count) <= this.Id)
+                if ((firstIndexFieldId + indexFieldNames.Count) <= this.Id)
                 {
                     return string.Empty;
                 }
-                string indexValue = Utilities.GetValue(indexFieldValues, this.Id - firstIndexFieldId);
-                if (!string.IsNullOrEmpty(indexValue))
+                string indexFieldName = Utilities.GetValue(indexFieldNames, this.Id - firstIndexFieldId);
+                if (!string.IsNullOrEmpty(indexFieldName))
                 {
-                    return indexValue;
+                    return indexFieldName;
                 }
             }
             return this.Text;
