@@ -77,7 +77,7 @@ namespace GALRANIA.Common
             StringBuilder literal = new StringBuilder();
             StringBuilder normalized = new StringBuilder();
             int position = 0;
-            foreach (Match macro in m_MacroPattern.Matches(text ?? string.Empty))
+            foreach (Match macro in m_MacroPattern.Matches(text))
             {
                 EvaluateOption option = FindMacro(macro.Value);
                 if (null == option)
