@@ -4,7 +4,6 @@ using DevExpress.XtraBars;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using System.CodeDom;
 using System.Collections.Generic;
 
 namespace CB_Macro.Rules.Macro.CopyFile

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraBars;
-using System.CodeDom;
 using System;
 using System.Collections.Generic;
 

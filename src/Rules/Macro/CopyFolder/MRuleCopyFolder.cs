@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using GALRANIA;
 using GALRANIA.Common;
 using CB_Macro.Rules.Macro.CopyFile;
 using Kofax.Eclipse.Base;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using GALRANIA;
 using GALRANIA.Common;
 using CB_Macro.Rules.Macro.CopyFile;
 

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
-using GALRANIA;
 using GALRANIA.Common;
 using CB_Macro.Rules.Macro.CopyFile;
 
