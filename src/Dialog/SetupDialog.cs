@@ -139,7 +139,7 @@ namespace CB_Macro.Dialog
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn8;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn9;
 		private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn10;
-		private DevExpress.XtraBars.BarSubItem barSubItem1;
+		private DevExpress.XtraBars.BarSubItem mnuCopy;
 		private DevExpress.XtraBars.BarButtonItem btnRuleCopyFolder;
 
 		#endregion
@@ -325,7 +325,7 @@ namespace CB_Macro.Dialog
             this.treeListColumn8 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn9 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn10 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.barSubItem1 = new DevExpress.XtraBars.BarSubItem();
+            this.mnuCopy = new DevExpress.XtraBars.BarSubItem();
             this.btnRuleCopyFolder = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.lstMRules)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkMRuleEnabled)).BeginInit();
@@ -588,7 +588,7 @@ namespace CB_Macro.Dialog
             this.btnRuleShowMessage,
             this.btnRuleDeleteFolder,
             this.mnuDelete,
-            this.barSubItem1,
+            this.mnuCopy,
             this.btnRuleCopyFolder});
             this.barManagerForPopupMenu.MaxItemId = 60;
             // 
@@ -639,7 +639,7 @@ namespace CB_Macro.Dialog
             // popupMenuAdd
             // 
             this.popupMenuAdd.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1),
+            new DevExpress.XtraBars.LinkPersistInfo(this.mnuCopy),
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuDelete),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnRuleExecuteCommand),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnRuleShowMessage)});
@@ -1788,14 +1788,14 @@ namespace CB_Macro.Dialog
             this.treeListColumn10.VisibleIndex = 4;
             this.treeListColumn10.Width = 150;
             // 
-            // barSubItem1
+            // mnuCopy
             // 
-            this.barSubItem1.Caption = "Copy";
-            this.barSubItem1.Id = 58;
-            this.barSubItem1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            this.mnuCopy.Caption = "Copy";
+            this.mnuCopy.Id = 58;
+            this.mnuCopy.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.btnRuleCopyFile),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnRuleCopyFolder)});
-            this.barSubItem1.Name = "barSubItem1";
+            this.mnuCopy.Name = "mnuCopy";
             // 
             // btnRuleCopyFolder
             // 
